@@ -1,0 +1,102 @@
+using System;
+using Assets._GameScript.Scripts.Tools;
+using UnityEngine;
+using Random=UnityEngine.Random;
+    
+    /// <summary>
+    /// Returns how much to subtract from incoming damage for one skill. A single value is returned,
+    /// and the caller handles clamping and summing across skills.
+    /// </summary>
+    public class Spell_BeDamChangeDam
+    {
+
+
+        #region 普通攻击被打的技能
+        /// <summary>
+        /// 普通攻击被打的技能
+        /// </summary>
+        /// <param name="tFight"></param>
+        /// <param name="tSkill"></param>
+        /// <param name="Damer"></param>
+        /// <param name="BeDamer"></param>
+        /// <param name="tDam"></param>
+        /// <returns></returns>
+        public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
+        {
+            // Zero means no reduction when the name matches no case.
+            int tou = 0;
+
+            //->普通技
+            switch (tSkill.Name)
+            {
+                // This first switch applies to every damage type. These names do not appear in the
+                // second switch, so tou is never overwritten.
+                case "岩石身躯":
+                    Skill_YanShiShenQu_Action YanShiShenQu_Action = new Skill_YanShiShenQu_Action();
+                    tou = YanShiShenQu_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    break;
+                case "沙幻影":
+                    Skill_ShaHuanYing_Action ShaHuanYing_Action = new Skill_ShaHuanYing_Action();
+                    tou = ShaHuanYing_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    break;
+                case "石头身躯":
+                    Skill_ShiTouShenQu_Action ShiTouShenQu_Action = new Skill_ShiTouShenQu_Action();
+                    tou = ShiTouShenQu_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    break;
+               
+
+            }
+
+
+            //->普通攻击
+            if (tDam.Type == 0)
+            {
+
+                // Normal-attack-only reductions. Any skill name in both switches would have its
+                // first result replaced, not added.
+                switch (tSkill.Name)
+                {
+                    case "格挡":
+                        Skill_GeDang_Action GeDang_Action = new Skill_GeDang_Action();
+                        tou = GeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        break;
+                    case "强力格挡":
+                        Skill_QiangLiGeDang_Action QiangLiGeDang_Action = new Skill_QiangLiGeDang_Action();
+                        tou = QiangLiGeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        break;
+                    case "生命格挡":
+                        Skill_ShengMingGeDang_Action ShengMingGeDang_Action = new Skill_ShengMingGeDang_Action();
+                        tou = ShengMingGeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        break;
+                    case "完美反射":
+                        Skill_WanMeiFanShe_Action WanMeiFanShe_Action = new Skill_WanMeiFanShe_Action();
+                        tou = WanMeiFanShe_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        break;
+                    // Its Action reflects damage to the attacker and always returns 0, so no
+                    // damage is removed.
+                    case "痛苦感受":
+                        Skill_TongKuGanShou_Action TongKuGanShou_Action = new Skill_TongKuGanShou_Action();
+                        tou = TongKuGanShou_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        break;
+                    case "嘴盾":
+                        Skill_ZuiDun_Action ZuiDun_Action = new Skill_ZuiDun_Action();
+                        tou = ZuiDun_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        break;
+                    case "攻与防":
+                        Skill_GongYuFang_Action GongYuFang_Action = new Skill_GongYuFang_Action();
+                        tou = GongYuFang_Action.Action_BeDam(tFight, tSkill, Damer, BeDamer, tDam);
+                        break;
+
+                }
+
+
+
+            }//end if
+            return tou;
+
+        }//end Action
+        #endregion 普通攻击被打的技能
+
+
+
+    }//end CLASS
