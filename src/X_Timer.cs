@@ -1,7 +1,5 @@
 using UnityEngine;
 
-public delegate void TimerHandle();
-
 /// <summary>
 /// As a struct, TimerData copies on assignment; func defaults to null and must be checked before
 /// invoking.
