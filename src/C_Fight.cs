@@ -2932,10 +2932,12 @@ public class C_Fight : MonoBehaviour
 
     private void play_Sound_MapWin()
     {
+        tSound_MapWin.Play();
     }
 
     private void play_Sound_FightWin()
     {
+        tSound_FightWin.Play();
     }
 
     private delegate void OnAdClickedDelegate(string placementId);
