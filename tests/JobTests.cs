@@ -177,7 +177,7 @@ public class JobTests : Play
     [Fact]
     public void TheShopShowsEveryHeroAndBuysAndSwitches()
     {
-        Start(("tGold", 2000), ("If_Buy_tMan_Appear5", 1), ("If_Buy_tMan_Appear198", 1));
+        Start(("tGold", 1999), ("If_Buy_tMan_Appear5", 1), ("If_Buy_tMan_Appear6", 1), ("If_Buy_tMan_Appear198", 1));
         f.click_ShowBuyMan();
         var cards = Object.FindObjectsOfType<SelfUI_BuyMan>(false);
         Assert.Equal(247, cards.Length);
@@ -195,8 +195,12 @@ public class JobTests : Play
         Assert.True(Shown(f.image_BuyMan_Minion));
         f.click_BuyMan_Minion_Yes();
         Assert.Contains("购买成功！", News());
-        Assert.Equal("1000", f.text_Gold_BuyMan.text);
+        Assert.Equal("999", f.text_Gold_BuyMan.text);
         Assert.Equal("选用", cards[5].text_Price.text);
+        f.click_BuyOrUsed(6);
+        f.click_BuyMan_Minion_Yes();
+        Assert.Contains("金币不足！", News());
+        f.click_BuyMan_Minion_No();
 
         f.click_BuyOrUsed(198);
         Assert.True(Shown(f.image_BuyMan_Boss));
