@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using DG.Tweening;
@@ -1270,7 +1271,8 @@ public class C_Fight : MonoBehaviour
         int[] tEnemySet_All_ThisMap = tEnemySet_All[tMap_Select];
         for (int i = 0; i < 3; i++)
         {
-            if (EnemyLv == (int)((float)tEnemySet_All_ThisMap[0] * 0.5f) - 1)
+            // FightWin has already counted the win, so EnemyLv is one past the mid-boss fight.
+            if (EnemyLv == (int)((float)tEnemySet_All_ThisMap[0] * 0.5f))
             {
                 if (tMap_Select >= 2)
                 {
@@ -1289,7 +1291,7 @@ public class C_Fight : MonoBehaviour
             // pool. With fewer, this loop never ends.
             while (!check_tGiveLearnSkill_ifHaveSame(tLearnSkills[i], i))
             {
-                if (EnemyLv == (int)((float)tEnemySet_All_ThisMap[0] * 0.5f) - 1)
+                if (EnemyLv == (int)((float)tEnemySet_All_ThisMap[0] * 0.5f))
                 {
                     if (tMap_Select >= 2)
                     {
@@ -2134,6 +2136,7 @@ public class C_Fight : MonoBehaviour
             }
             else
             {
+                image_BuyMan_Boss_tNeedMan[i].color = Color.white;
                 text_BuyMan_Boss_ifHave[i].text = "已拥有";
             }
         }
@@ -2266,14 +2269,21 @@ public class C_Fight : MonoBehaviour
 
     private void Save_Time()
     {
-        string dataTimeString = DateTime.Now.ToString();
+        string dataTimeString = DateTime.Now.ToString(CultureInfo.InvariantCulture);
         PlayerPrefs.SetString("string_dateTime", dataTimeString);
     }
 
     private void Load_Time()
     {
-        // The time is parsed with the current culture, the same as it was written.
-        DateTime lastLoginTime = Convert.ToDateTime(PlayerPrefs.GetString("string_dateTime"));
+        // The time is parsed with the invariant culture, the same as it was written, so a change of
+        // the device's locale reads it the same. A save written before in the device's own culture
+        // is still read in that culture.
+        string dataTimeString = PlayerPrefs.GetString("string_dateTime");
+        DateTime lastLoginTime;
+        if (!DateTime.TryParse(dataTimeString, CultureInfo.InvariantCulture, DateTimeStyles.None, out lastLoginTime))
+        {
+            lastLoginTime = Convert.ToDateTime(dataTimeString);
+        }
         TimeSpan timeSpan = DateTime.Now.Subtract(lastLoginTime);
         long seconds = timeSpan.Ticks / TimeSpan.TicksPerSecond;
         // Time spent away is capped at one hour. That is more than the 1800 s ad cooldown, so any
@@ -2281,6 +2291,11 @@ public class C_Fight : MonoBehaviour
         if(seconds>3600)
         {
             seconds = 3600;
+        }
+        else if (seconds < 0)
+        {
+            // A clock set back counts as no time away.
+            seconds = 0;
         }
         time_AD_GetGold -= (int)seconds;
         if (time_AD_GetGold < 0)

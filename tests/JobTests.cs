@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Object = UnityEngine.Object;
@@ -118,6 +119,19 @@ public class JobTests : Play
         Assert.True(Until(() => f.FightIsEnd));
         Assert.Contains("再接再厉!\n\n金币 + 0", News());
         Assert.True(Shown(f.image_Main));
+        Run(1.5);
+
+        // From world 3 on, beating the mid-boss (the 17th of 35 fights) offers legend skills.
+        Start(("tMap_ZuiQian", 2), ("tMap_Select", 2));
+        f.click_Map_Start();
+        f.click_show_AD_FirstADS_No();
+        f.EnemyLv = 16;
+        f.click_LearnSkill(0);
+        f.tFighter[0].Power = 100000;
+        f.click_StartFight();
+        Assert.True(Until(() => f.FightIsEnd));
+        f.click_LearnSkill(0);
+        Assert.Contains(f.tFighter[0].Skills.Last().Name, new[] { "完美反射", "痛苦感受", "大幅增强", "强力格挡", "炽烈大招", "传说连击", "生命剥离", "压制力场", "黏液身躯", "超级生命", "超级力量", "远古吸血", "生命力量" });
     }
 
     [Fact]
@@ -230,9 +244,23 @@ public class JobTests : Play
         Assert.Equal(1800, PlayerPrefs.GetInt("time_AD_GetGold"));
         Assert.False(Shown(f.btn_AD_GetGold));
 
-        PlayerPrefs.SetString("string_dateTime", System.DateTime.Now.AddSeconds(-1000).ToString());
+        PlayerPrefs.SetString("string_dateTime", System.DateTime.Now.AddSeconds(-1000).ToString(CultureInfo.InvariantCulture));
         Start();
         Run(10.5);
+        Assert.InRange(PlayerPrefs.GetInt("time_AD_GetGold"), 789, 791);
+
+        // A save made under another locale, or a clock set back, takes nothing off and adds nothing.
+        CultureInfo culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("th-TH");
+        f.Save();
+        CultureInfo.CurrentCulture = new CultureInfo("en-US");
+        try { Start(); }
+        finally { CultureInfo.CurrentCulture = culture; }
+        f.Save();
+        Assert.InRange(PlayerPrefs.GetInt("time_AD_GetGold"), 789, 791);
+        PlayerPrefs.SetString("string_dateTime", System.DateTime.Now.AddSeconds(1000).ToString(CultureInfo.InvariantCulture));
+        Start();
+        f.Save();
         Assert.InRange(PlayerPrefs.GetInt("time_AD_GetGold"), 789, 791);
     }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -27,7 +28,7 @@ public abstract class Play
         if (save.Length > 0)
         {
             PlayerPrefs.SetInt("IfHaveSaveData", 1);
-            PlayerPrefs.SetString("string_dateTime", DateTime.Now.ToString());
+            PlayerPrefs.SetString("string_dateTime", DateTime.Now.ToString(CultureInfo.InvariantCulture));
             PlayerPrefs.SetInt("If_Buy_tMan70", 1);
             PlayerPrefs.SetInt("If_Buy_tMan_Appear70", 1);
             PlayerPrefs.SetInt("which_isU", 70);
