@@ -441,7 +441,7 @@ public class C_Fight : MonoBehaviour
         int[] tEnemySet_All_ThisMap = tEnemySet_All[tMap_Select];
         // Mid-boss check. In a 30-fight world this is EnemyLv (int)(30 * 0.5) - 1 = 14, the 15th
         // fight. The final boss is the last fight, at EnemyLv 29.
-        if (EnemyLv == (int)((float)tEnemySet_All_ThisMap[0] * 0.5f) - 1)
+        if (EnemyLv == (int)(tEnemySet_All_ThisMap[0] * 0.5f) - 1)
         {
             do
             {
@@ -492,18 +492,18 @@ public class C_Fight : MonoBehaviour
         // full HP.
         tFighter[1].HpMax += tEnemySet[1] + EnemyLv * tEnemySet[3];
         tFighter[1].Hp = tFighter[1].HpMax;
-        tFighter[1].Power += tEnemySet[2] + (int)((float)EnemyLv / 5) * tEnemySet[4];
+        tFighter[1].Power += tEnemySet[2] + EnemyLv / 5 * tEnemySet[4];
 
         // The enemy gets one random skill for every two levels, so EnemyLv 10 gives 5 skills. From
         // world 3 on, there is an extra chance-based skill for every three levels.
-        for (int i = 0; i < (int)(float)EnemyLv/2; i++)
+        for (int i = 0; i < EnemyLv / 2; i++)
         {
             LearnSkill(tFighter[1], tGiveLearnSkill_E(tFighter[1]));
         }
 
         if (tMap_Select >= 2)
         {
-            for (int i = 0; i < (int)(float)EnemyLv/3; i++)
+            for (int i = 0; i < EnemyLv / 3; i++)
             {
                 // The chance is 5 + 5 per world index, so world 3 (index 2) has a 15% chance per
                 // roll.
@@ -516,7 +516,7 @@ public class C_Fight : MonoBehaviour
 
         // This repeats the check made when the sprite was picked, so the boss skill sets match the
         // sprite range that was chosen.
-        if (EnemyLv == (int)((float)tEnemySet_All_ThisMap[0] * 0.5f) - 1)
+        if (EnemyLv == (int)(tEnemySet_All_ThisMap[0] * 0.5f) - 1)
         {
             SetLittleBoss();
         }
@@ -1272,7 +1272,7 @@ public class C_Fight : MonoBehaviour
         for (int i = 0; i < 3; i++)
         {
             // FightWin has already counted the win, so EnemyLv is one past the mid-boss fight.
-            if (EnemyLv == (int)((float)tEnemySet_All_ThisMap[0] * 0.5f))
+            if (EnemyLv == (int)(tEnemySet_All_ThisMap[0] * 0.5f))
             {
                 if (tMap_Select >= 2)
                 {
@@ -1291,7 +1291,7 @@ public class C_Fight : MonoBehaviour
             // pool. With fewer, this loop never ends.
             while (!check_tGiveLearnSkill_ifHaveSame(tLearnSkills[i], i))
             {
-                if (EnemyLv == (int)((float)tEnemySet_All_ThisMap[0] * 0.5f))
+                if (EnemyLv == (int)(tEnemySet_All_ThisMap[0] * 0.5f))
                 {
                     if (tMap_Select >= 2)
                     {
