@@ -1910,10 +1910,8 @@ public class C_Fight : MonoBehaviour
         {
             Add_BuyManOne(i);
         }
-        int y2 = 0;
-        y2 = 150;
         // 7350 plus 160 is a fixed scroll height for the 247 cards.
-        Content_BuyMan.GetComponent<RectTransform>().sizeDelta = new UnityEngine.Vector2(596, y2 + 10 + (7350));
+        Content_BuyMan.GetComponent<RectTransform>().sizeDelta = new UnityEngine.Vector2(596, 150 + 10 + 7350);
     }
 
     private void Add_BuyManOne(int which)
@@ -2565,8 +2563,6 @@ public class C_Fight : MonoBehaviour
         Man_HpMax[222] = 900; Man_AttCD[222] = 0.08;
         Man_HpMax[224] = 1050; Man_Power[224] = 10; Man_AttCD[224] = 0.095;
         Man_Skill_0[227] = new Skill_KenYao(); Man_Skill_1[227] = new Skill_DuYao();
-        Man_HpMax[231] = 950; Man_Skill_0[231] = new Skill_ShaHuanYing();
-
         Man_HpMax[231] = 950; Man_Skill_0[231] = new Skill_ShaHuanYing();
         Man_AttCD[241] = 0.105; Man_Skill_0[241] = new Skill_DuoTouGongJi();
     }
