@@ -14,7 +14,7 @@ public class Skill_ShengMingLiLiang : BaseSkill
     {
         // The description must use the same Lv * 30 base as the action's heal so the text matches
         // the effect.
-        Info = "每秒回复" + ((Lv * 30))+"+2%最大生命值点生命";
+        Info = "每秒回复" + (Lv * 30)+"+2%最大生命值点生命";
 
     }
 }

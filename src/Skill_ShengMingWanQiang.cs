@@ -13,7 +13,7 @@ public class Skill_ShengMingWanQiang : BaseSkill
     public override void setInfo()
     {
         // Keep in step with the Lv * 36 heal in the action.
-        Info = "生命值在50%以下时，每秒回复" + ((Lv * 36)) + "点血量";
+        Info = "生命值在50%以下时，每秒回复" + (Lv * 36) + "点血量";
 
     }
 }

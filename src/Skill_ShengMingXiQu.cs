@@ -13,8 +13,8 @@ public class Skill_ShengMingXiQu : BaseSkill
     public override void setInfo()
     {
         // Both numbers come from the same Lv * 6 value used in the action.
-        Info = "每0.5秒对对手造成" + ((Lv * 6)) + "点伤害，同时回复自己"
-            + ((Lv * 6)) + "点生命";
+        Info = "每0.5秒对对手造成" + (Lv * 6) + "点伤害，同时回复自己"
+            + (Lv * 6) + "点生命";
 
     }
 }

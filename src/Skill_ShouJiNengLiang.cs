@@ -13,7 +13,7 @@ public class Skill_ShouJiNengLiang: BaseSkill
     public override void setInfo()
     {
         // Keep in step with the Lv * 35 energy gain in the action.
-        Info = "每秒额外获得" + ((Lv * 35)) + "点能量";
+        Info = "每秒额外获得" + (Lv * 35) + "点能量";
 
     }
 }

@@ -13,7 +13,7 @@ public class Skill_ZiDongGongJi : BaseSkill
     public override void setInfo()
     {
         // Lv is used directly as the number of extra attacks per second.
-        Info = "每秒额外攻击" + ((Lv)) + "次";
+        Info = "每秒额外攻击" + (Lv) + "次";
 
     }
 }

@@ -14,7 +14,7 @@ public class Skill_ZiDongJiGuang : BaseSkill
 
     public override void setInfo()
     {
-        Info = "每0.5秒对对手造成其" + ((Lv)) + "%最大生命值点伤害";
+        Info = "每0.5秒对对手造成其" + (Lv) + "%最大生命值点伤害";
 
     }
 }

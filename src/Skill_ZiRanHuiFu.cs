@@ -13,7 +13,7 @@ public class Skill_ZiRanHuiFu : BaseSkill
     public override void setInfo()
     {
         // Keep in step with the Lv * 2 heal in the action.
-        Info = "每0.5秒回复" + ((Lv*2)) + "点生命";
+        Info = "每0.5秒回复" + (Lv*2) + "点生命";
 
     }
 }

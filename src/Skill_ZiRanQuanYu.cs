@@ -14,7 +14,7 @@ public class Skill_ZiRanQuanYu : BaseSkill
 
     public override void setInfo()
     {
-        Info = "每0.5秒恢复自身" + ((Lv)) + "%最大生命值点血量";
+        Info = "每0.5秒恢复自身" + (Lv) + "%最大生命值点血量";
 
     }
 }
