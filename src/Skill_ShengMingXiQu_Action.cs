@@ -13,7 +13,7 @@ public class Skill_ShengMingXiQu_Action
             {
                 // The same value is dealt as damage and healed, e.g. Lv 3 gives 18 damage and 18
                 // healing per tick.
-                int value = (6 * tSkill.Lv);
+                int value = 6 * tSkill.Lv;
                 BaseDam tDam = new BaseDam();
                 tDam.HowDam = value;
                 tDam.Type = 2;
