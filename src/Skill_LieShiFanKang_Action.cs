@@ -16,8 +16,8 @@ public class Skill_LieShiFanKang_Action
         {
             // Returns only the extra damage, not the total: HowDam 50 at Lv 1 gives 50 * 0.2 = 10.
             // Below 40% HpMax only; at exactly 40% nothing is added.
-            double i = tSkill.Lv * 0.2;
-            return (int)(tDam.HowDam * i);
+            double rate = tSkill.Lv * 0.2;
+            return (int)(tDam.HowDam * rate);
         }
         return 0;
     }

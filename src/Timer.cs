@@ -58,16 +58,16 @@ class Timer : MonoBehaviour
 
     public void Add(double time, TimerHandle func)
     {
-        var list = new TimerData();
+        var data = new TimerData();
 
         // One second is 10,000,000 ticks. For example, 0.5 seconds adds 5,000,000 ticks.
         long t = DateTime.Now.Ticks + (long)(time * 10000000);
         // If the sum overflows to a non-positive value, the due time is set to long.MaxValue, so
         // the callback never becomes due.
-        list.time = (t > 0) ? t : long.MaxValue;
+        data.time = (t > 0) ? t : long.MaxValue;
 
-        list.func = func;
-        mAdd.Add(list);
+        data.func = func;
+        mAdd.Add(data);
     }
 
     /// <summary>
