@@ -24,24 +24,24 @@ using Random=UnityEngine.Random;
         public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
         {
             // Zero means no reduction when the name matches no case.
-            int tou = 0;
+            int howChange = 0;
 
             //->普通技
             switch (tSkill.Name)
             {
                 // This first switch applies to every damage type. These names do not appear in the
-                // second switch, so tou is never overwritten.
+                // second switch, so howChange is never overwritten.
                 case "岩石身躯":
                     Skill_YanShiShenQu_Action YanShiShenQu_Action = new Skill_YanShiShenQu_Action();
-                    tou = YanShiShenQu_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    howChange = YanShiShenQu_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                     break;
                 case "沙幻影":
                     Skill_ShaHuanYing_Action ShaHuanYing_Action = new Skill_ShaHuanYing_Action();
-                    tou = ShaHuanYing_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    howChange = ShaHuanYing_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                     break;
                 case "石头身躯":
                     Skill_ShiTouShenQu_Action ShiTouShenQu_Action = new Skill_ShiTouShenQu_Action();
-                    tou = ShiTouShenQu_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    howChange = ShiTouShenQu_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                     break;
                
 
@@ -58,33 +58,33 @@ using Random=UnityEngine.Random;
                 {
                     case "格挡":
                         Skill_GeDang_Action GeDang_Action = new Skill_GeDang_Action();
-                        tou = GeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = GeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "强力格挡":
                         Skill_QiangLiGeDang_Action QiangLiGeDang_Action = new Skill_QiangLiGeDang_Action();
-                        tou = QiangLiGeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = QiangLiGeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "生命格挡":
                         Skill_ShengMingGeDang_Action ShengMingGeDang_Action = new Skill_ShengMingGeDang_Action();
-                        tou = ShengMingGeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = ShengMingGeDang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "完美反射":
                         Skill_WanMeiFanShe_Action WanMeiFanShe_Action = new Skill_WanMeiFanShe_Action();
-                        tou = WanMeiFanShe_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = WanMeiFanShe_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     // Its Action reflects damage to the attacker and always returns 0, so no
                     // damage is removed.
                     case "痛苦感受":
                         Skill_TongKuGanShou_Action TongKuGanShou_Action = new Skill_TongKuGanShou_Action();
-                        tou = TongKuGanShou_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = TongKuGanShou_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "嘴盾":
                         Skill_ZuiDun_Action ZuiDun_Action = new Skill_ZuiDun_Action();
-                        tou = ZuiDun_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = ZuiDun_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "攻与防":
                         Skill_GongYuFang_Action GongYuFang_Action = new Skill_GongYuFang_Action();
-                        tou = GongYuFang_Action.Action_BeDam(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = GongYuFang_Action.Action_BeDam(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
 
                 }
@@ -92,7 +92,7 @@ using Random=UnityEngine.Random;
 
 
             }//end if
-            return tou;
+            return howChange;
 
         }//end Action
         #endregion 普通攻击被打的技能

@@ -24,22 +24,22 @@ using Random=UnityEngine.Random;
         public int Action(C_Fight tFight, BaseSkill tSkill, BaseMan Damer, BaseMan BeDamer, BaseDam tDam)
         {
             // Zero means no change when the name matches no case.
-            int tou = 0;
+            int howChange = 0;
 
             //->所有伤害
             switch (tSkill.Name)
             {
                 case "增伤":
                     Skill_ZengShang_Action ZengShang_Action = new Skill_ZengShang_Action();
-                    tou = ZengShang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    howChange = ZengShang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                     break;
                 case "劣势反抗":
                     Skill_LieShiFanKang_Action LieShiFanKang_Action = new Skill_LieShiFanKang_Action();
-                    tou = LieShiFanKang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    howChange = LieShiFanKang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                     break;
                 case "优势碾压":
                     Skill_YouShiNianYa_Action YouShiNianYa_Action = new Skill_YouShiNianYa_Action();
-                    tou = YouShiNianYa_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                    howChange = YouShiNianYa_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                     break;
             }
 
@@ -51,11 +51,11 @@ using Random=UnityEngine.Random;
                 {
                     case "炽烈大招":
                         Skill_ChiLieDaZhao_Action ChiLieDaZhao_Action = new Skill_ChiLieDaZhao_Action();
-                        tou = ChiLieDaZhao_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = ChiLieDaZhao_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "大型伤害":
                         Skill_DaXingShangHai_Action DaXingShangHai_Action = new Skill_DaXingShangHai_Action();
-                        tou = DaXingShangHai_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = DaXingShangHai_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                 }
             }//end if
@@ -68,23 +68,23 @@ using Random=UnityEngine.Random;
                 {
                     case "啃咬":
                         Skill_KenYao_Action KenYao_Action = new Skill_KenYao_Action();
-                        tou = KenYao_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = KenYao_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "鲁莽攻击":
                         Skill_LuMangGongJi_Action LuMangGongJi_Action = new Skill_LuMangGongJi_Action();
-                        tou = LuMangGongJi_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = LuMangGongJi_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "暴伤":
                         Skill_BaoShang_Action BaoShang_Action = new Skill_BaoShang_Action();
-                        tou = BaoShang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = BaoShang_Action.Action(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                     case "攻与防":
                         Skill_GongYuFang_Action GongYuFang_Action = new Skill_GongYuFang_Action();
-                        tou = GongYuFang_Action.Action_ToDam(tFight, tSkill, Damer, BeDamer, tDam);
+                        howChange = GongYuFang_Action.Action_ToDam(tFight, tSkill, Damer, BeDamer, tDam);
                         break;
                 }
             }//end if
-            return tou;
+            return howChange;
 
         }//end Action
         #endregion 造成伤害时改变伤害的技能
